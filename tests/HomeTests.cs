@@ -1,0 +1,26 @@
+using System.IO;
+using Xunit;
+
+namespace SolviRel.Tests
+{
+    [Collection("Site")]
+    public class HomeTests
+    {
+        private readonly SiteFixture site;
+
+        public HomeTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void HomePageListsTheUploadedFilesWithTheirLinks()
+        {
+            File.WriteAllText(Path.Combine(site.Site, "Uploads", "timetable.txt"), "Monday");
+
+            string page = site.Text(site.Client().GetAsync("").Result);
+
+            Assert.Contains("<a href=\"/Uploads/timetable.txt\">timetable.txt</a>", page);
+        }
+    }
+}
