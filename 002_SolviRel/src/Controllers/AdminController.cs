@@ -56,7 +56,7 @@ namespace SolviRel.Controllers
  
         public ActionResult Create()
         {
-            return View();
+            return View(new Profile());
         }
 
         //
@@ -67,6 +67,9 @@ namespace SolviRel.Controllers
         {
             try
             {
+                Profile profile = new Profile();
+                UpdateModel(profile, collection);
+                rep.AddProfile(profile);
                 return RedirectToAction("Index");
             }
             catch
@@ -142,6 +145,7 @@ namespace SolviRel.Controllers
         {
             try
             {
+                rep.DeleteAStudentById(id);
                 return RedirectToAction("Index");
             }
             catch
