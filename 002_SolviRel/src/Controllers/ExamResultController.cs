@@ -57,13 +57,13 @@ namespace SolviRel.Controllers
 
                 while (csvFileReader.ReadNextRecord())
                 {
-                    eRoll = csvFileReader[0].ToString();
-                    studentName = csvFileReader[1].ToString();
-                    regNo = csvFileReader[2].ToString();
-                    gPA = csvFileReader[3].ToString();
-                    cGPA = csvFileReader[4].ToString();
-                    cCH = csvFileReader[5].ToString();
-                    remarks = csvFileReader[6].ToString();
+                    eRoll = csvFileReader[0];
+                    studentName = csvFileReader[1];
+                    regNo = csvFileReader[2];
+                    gPA = csvFileReader[3];
+                    cGPA = csvFileReader[4];
+                    cCH = csvFileReader[5];
+                    remarks = csvFileReader[6];
 
                     AddExamResultToList(eRoll, studentName, regNo, gPA, cGPA, cCH, remarks, examResultList);
 
