@@ -20,7 +20,8 @@ namespace SolviRel.Controllers
 
         public ActionResult Details(int id)
         {
-            return View();
+            Profile profile = rep.GetAProfileByUserId(id);
+            return View(profile);
         }
 
         // GET: /Profile/Create
@@ -38,6 +39,10 @@ namespace SolviRel.Controllers
         {
             try
             {
+                Profile profile = new Profile();
+                UpdateModel(profile, collection);
+                profile.LoggedUser = User.Identity.Name;
+                rep.AddProfile(profile);
                 return RedirectToAction("Index");
             }
             catch
@@ -142,7 +147,8 @@ namespace SolviRel.Controllers
 
         public ActionResult Delete(int id)
         {
-            return View();
+            Profile profile = rep.GetAProfileByUserId(id);
+            return View(profile);
         }
 
         // POST: /Profile/Delete/5
@@ -152,6 +158,7 @@ namespace SolviRel.Controllers
         {
             try
             {
+                rep.DeleteAStudentById(id);
                 return RedirectToAction("Index");
             }
             catch
