@@ -56,7 +56,8 @@ namespace SolviRel.Tests
 
             // Razor compiles each view at its first request: allow some minutes.
             HttpClient client = Client();
-            for (DateTime end = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
+            DateTime end = DateTime.Now.AddMinutes(3);
+            while (true)
             {
                 try
                 {
@@ -65,9 +66,14 @@ namespace SolviRel.Tests
                         break;
                     }
                 }
-                catch (AggregateException) when (DateTime.Now < end)
+                catch (AggregateException)
                 {
                 }
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("The site did not start at " + Address);
+                }
+                Thread.Sleep(1000);
             }
         }
 
