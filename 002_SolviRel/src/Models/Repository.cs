@@ -49,9 +49,9 @@ namespace SolviRel.Models
         /// </summary>
         public void Save()
         {
+            List<PropertyInfo> columns = Columns(typeof(Profile));
             foreach (Profile profile in handedOutProfiles)
             {
-                List<PropertyInfo> columns = Columns(typeof(Profile));
                 Execute("UPDATE Profile SET " + string.Join(", ", columns.Select((x, i) => x.Name + " = @p" + i)) +
                     " WHERE UserId = @p" + columns.Count, columns.Select(x => x.GetValue(profile, null)).Concat(new object[] { profile.UserId }).ToArray());
             }
