@@ -12,7 +12,7 @@ namespace SolviRel.Tests
         public AdminTests(SiteFixture site)
         {
             this.site = site;
-            client = site.Client();
+            client = site.SignedIn("admin", "admin123");
         }
 
         private long Create(string roll, string name)
@@ -48,17 +48,19 @@ namespace SolviRel.Tests
         }
 
         [Fact]
-        public void DeletedStudentsAreGoneFromTheList()
+        public void AStudentIsDeletedOnlyThroughTheAdministratorsConfirmation()
         {
-            long byLink = Create("1000004", "Dipu Saha");
-            long byPost = Create("1000005", "Esha Khan");
+            long id = Create("1000004", "Dipu Saha");
 
-            client.GetAsync("Admin/Delete/" + byLink).Wait();
-            site.Post(client, "Admin/Delete/" + byPost);
+            HttpResponseMessage anonymous = site.Client().GetAsync("Admin/Delete/" + id).Result;
+            string confirmation = site.Text(client.GetAsync("Admin/Delete/" + id).Result);
+            string before = site.Text(client.GetAsync("Admin").Result);
+            site.Post(client, "Admin/Delete/" + id, "__RequestVerificationToken", site.Token(confirmation));
 
-            string list = site.Text(client.GetAsync("Admin").Result);
-            Assert.DoesNotContain("Dipu Saha", list);
-            Assert.DoesNotContain("Esha Khan", list);
+            Assert.Equal("/Account/LogOn", anonymous.RequestMessage.RequestUri.AbsolutePath);
+            Assert.Contains("<form action=\"/Admin/Delete/" + id + "\" method=\"post\">", confirmation);
+            Assert.Contains("Dipu Saha", before);
+            Assert.DoesNotContain("Dipu Saha", site.Text(client.GetAsync("Admin").Result));
         }
     }
 }

@@ -45,13 +45,34 @@ namespace SolviRel.Tests
         }
 
         [Fact]
-        public void AnUploadedFileIsListedOnTheHomePage()
+        public void OnlyACsvFileIsImportedWhicheverTypeTheBrowserGivesItAndOtherwiseNoSuccessIsShown()
+        {
+            HttpClient admin = site.SignedIn("admin", "admin123");
+
+            string plain = site.Text(site.Upload(admin, "ExamResult", "plain.csv", "text/plain", "Exam Roll,Name\r\n4001,Tania\r\n"));
+            string unknown = site.Text(site.Upload(admin, "ExamResult", "odd.csv", "application/x-unknown", "Exam Roll,Name\r\n4002,Tuhin\r\n"));
+            string text = site.Text(site.Upload(admin, "ExamResult", "marks.txt", "text/plain", "Exam Roll,Name\r\n4003,Tariq\r\n"));
+            string none = site.Text(site.Post(admin, "ExamResult"));
+
+            Assert.Contains("Data Imported Successfully", plain);
+            Assert.Contains("Import exam results", unknown);
+            Assert.DoesNotContain("Data Imported Successfully", unknown);
+            Assert.DoesNotContain("Data Imported Successfully", text);
+            Assert.Contains("Import exam results", none);
+            Assert.Equal("4001", string.Join("|", site.Query("SELECT ExamRoll FROM ExamResult WHERE ExamRoll LIKE '400%'").ConvertAll(row => row[0])));
+        }
+
+        [Fact]
+        public void AnAdministratorsUploadIsListedOnTheHomePageAndAnAnonymousOneIsNotKept()
         {
             HttpClient client = site.SignedIn("admin", "admin123");
 
+            site.Upload(site.Client(), "ExamResult/Upload", "anonymous.txt", "text/plain", "Chapter 0");
             site.Upload(client, "ExamResult/Upload", "syllabus.txt", "text/plain", "Chapter 1");
 
-            Assert.Contains("/Uploads/syllabus.txt", site.Text(client.GetAsync("").Result));
+            string home = site.Text(client.GetAsync("").Result);
+            Assert.Contains("/Uploads/syllabus.txt", home);
+            Assert.DoesNotContain("anonymous.txt", home);
         }
     }
 }

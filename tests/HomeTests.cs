@@ -19,8 +19,10 @@ namespace SolviRel.Tests
             File.WriteAllText(Path.Combine(site.Site, "Uploads", "timetable.txt"), "Monday");
 
             string page = site.Text(site.Client().GetAsync("").Result);
+            string index = site.Text(site.Client().GetAsync("Home/Index").Result);
 
             Assert.Contains("<a href=\"/Uploads/timetable.txt\">timetable.txt</a>", page);
+            Assert.Contains("<a href=\"/Uploads/timetable.txt\">timetable.txt</a>", index);
         }
     }
 }

@@ -109,6 +109,12 @@ namespace SolviRel.Tests
             return client.PostAsync(path, content).Result;
         }
 
+        /// <summary>The anti-forgery token of the form on a page.</summary>
+        public string Token(string page)
+        {
+            return System.Text.RegularExpressions.Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
         public string Text(HttpResponseMessage response)
         {
             return response.Content.ReadAsStringAsync().Result;

@@ -9,6 +9,7 @@ using SolviRel.Models.Object.ViewModels;
 
 namespace SolviRel.Controllers
 { 
+    [Authorize(Roles = "Administrator")]
     public class AdminController : Controller
     {
         Repository rep = new Repository();
@@ -125,6 +126,7 @@ namespace SolviRel.Controllers
             }
             catch
             {
+                ModelState.AddModelError("", "The changes could not be saved.");
                 return View(aProfile);
             }
         }
@@ -134,13 +136,14 @@ namespace SolviRel.Controllers
 
         public ActionResult Delete(int id)
         {
-            rep.DeleteAStudentById(id);
-            return RedirectToAction("Index");
+            Profile profile = rep.GetAProfileByUserId(id);
+            return View(profile);
         }
 
         //
         // POST: /Admin/Delete/5
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Delete(int id, FormCollection collection)
         {
             try

@@ -22,11 +22,9 @@ namespace SolviRel.Controllers
         [HttpPost]
         public ActionResult Index(HttpPostedFileBase file)
         {
-            if (file.ContentLength > 0)
+            if (file != null && file.ContentLength > 0)
             {
                 UploadCSVFileToExamResult(file);
-                ViewBag.Status = "Data Imported Successfully";
-
             }
 
             return View();
@@ -41,6 +39,10 @@ namespace SolviRel.Controllers
             if (fileExtension == "csv")
             {
                 physicalTempFilePath = DeleteAndSaveCSVFile(physicalTempFilePath, file, contentType);
+                if (physicalTempFilePath == string.Empty)
+                {
+                    return;
+                }
 
                 CsvReader csvFileReader = new CsvReader(new StreamReader(physicalTempFilePath), true);
 
@@ -79,6 +81,7 @@ namespace SolviRel.Controllers
                 csvFileReader.Dispose();
 
                 InsertToSQLServerExamResultFromExamResult(examResultList);
+                ViewBag.Status = "Data Imported Successfully";
             }
         }
 
@@ -87,7 +90,8 @@ namespace SolviRel.Controllers
         private string DeleteAndSaveCSVFile(string physicalTempFilePath, HttpPostedFileBase inputFile, string contentType)
         {
             if (contentType == "application/vnd.ms-excel" || contentType == "application/ms-excel" || contentType == "application/x-zip-compressed" ||
-                contentType == "application/octet-stream" || contentType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet" || contentType == "text/csv")
+                contentType == "application/octet-stream" || contentType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet" || contentType == "text/csv" ||
+                contentType == "text/plain" || contentType == "application/csv" || contentType == "text/comma-separated-values")
             {
                 string filename = Path.GetFileName(inputFile.FileName);
                 physicalTempFilePath = Path.Combine(Server.MapPath("~/admin/Excell/"), filename);
@@ -146,16 +150,18 @@ namespace SolviRel.Controllers
 
 
 
+        [Authorize(Roles = "Administrator")]
         [HttpGet]
         public ActionResult Upload()
         {
             return View();
         }
 
+        [Authorize(Roles = "Administrator")]
         [HttpPost]
         public ActionResult Upload(HttpPostedFileBase file)
         {
-            if (file.ContentLength > 0)
+            if (file != null && file.ContentLength > 0)
             {
                 string fileName = Path.GetFileName(file.FileName);
                 string path = Path.Combine(Server.MapPath("~/Uploads"), fileName);

@@ -7,6 +7,7 @@ using System.IO;
 using System;
 namespace SolviRel.Controllers
 {
+    [Authorize]
     public class ProfileController : Controller
     {
         // GET: /Profile/
@@ -96,7 +97,7 @@ namespace SolviRel.Controllers
             vprofile.PostOffice = profile.PostOffice;
             vprofile.Religion = profile.Religion;
 
-            if (profile.Roll.Length != 7)
+            if (profile.Roll == null || profile.Roll.Length != 7)
             {
                 ModelState.AddModelError("Roll", "Roll must be 7 digit long!");
             }
@@ -116,10 +117,10 @@ namespace SolviRel.Controllers
             vprofile.RoomNo = profile.RoomNo;
 
             //Avatar upload
-            string fileName = "";
+            string fileName = vprofile.Avatar;
             if (file != null && file.ContentLength > 0)
             {
-                fileName = Path.GetFileName(file.FileName);
+                fileName = Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);
                 string path = Path.Combine(Server.MapPath("~/Uploads"), fileName);
                 file.SaveAs(path);   
             }
@@ -154,6 +155,7 @@ namespace SolviRel.Controllers
         // POST: /Profile/Delete/5
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Delete(int id, FormCollection collection)
         {
             try
@@ -176,7 +178,7 @@ namespace SolviRel.Controllers
         [HttpPost]
         public ActionResult Upload(HttpPostedFileBase file)
         {
-            if (file.ContentLength > 0)
+            if (file != null && file.ContentLength > 0)
             {
                 string fileName = Path.GetFileName(file.FileName);
                 string path = Path.Combine(Server.MapPath("~/Uploads"), fileName);

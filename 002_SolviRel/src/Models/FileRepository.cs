@@ -9,7 +9,7 @@ namespace SolviRel.Models
     {
         public List<FileDescription> GetAllFileDescription()
         {
-            var directoryInfo = HttpContext.Current.Server.MapPath("./Uploads");
+            var directoryInfo = HttpContext.Current.Server.MapPath("~/Uploads");
             var file = Directory.GetFiles(directoryInfo);
             List<FileDescription> fileDescriptionList = new List<FileDescription>();
             foreach(var item in file)
