@@ -31,7 +31,7 @@ namespace SolviRel.Tests
             {
                 repository = Path.GetDirectoryName(repository.TrimEnd('/'));
             }
-            string built = Path.Combine(repository, "002_SolviRel", "src");
+            string built = Path.Combine(repository, "SolviRel");
             Site = Path.Combine(Path.GetTempPath(), "solvirel-" + Guid.NewGuid().ToString("N"));
             foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
             {
