@@ -19,18 +19,17 @@ namespace SolviRel.Controllers
 
         public ActionResult Index()
         {
-            AdminProfileViewModel aProfileList = new AdminProfileViewModel();
-            aProfileList.ProfileList = rep.GetProfileList().ToList();
-            aProfileList.StudentProfile = new Profile();
-            return View(aProfileList);
+            AdminProfileViewModel profileViewModel = new AdminProfileViewModel();
+            profileViewModel.ProfileList = rep.GetProfileList().ToList();
+            profileViewModel.StudentProfile = new Profile();
+            return View(profileViewModel);
         }
 
 
         [HttpPost]
         public ActionResult Index(AdminProfileViewModel profileViewModel)
         {
-            List<Profile> profileList = new List<Profile>();
-            profileList = rep.GetProfileList().ToList();
+            List<Profile> profileList = rep.GetProfileList().ToList();
             if (string.IsNullOrEmpty(profileViewModel.StudentProfile.Roll))
             {
                 profileViewModel.ProfileList = profileList;
