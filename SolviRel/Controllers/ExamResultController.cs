@@ -99,13 +99,13 @@ namespace SolviRel.Controllers
             }
             return physicalTempFilePath;
         }
-        private void AddExamResultToList(string examRol, string studentName, string regNo, string gpa, string cGpa, string cCH, string remarks, List<ExamResult> examResultList)
+        private void AddExamResultToList(string examRoll, string studentName, string regNo, string gpa, string cGpa, string cCH, string remarks, List<ExamResult> examResultList)
         {
             ExamResult examResult = new ExamResult();
 
-            if (!string.IsNullOrEmpty(examRol))
+            if (!string.IsNullOrEmpty(examRoll))
             {
-                examResult.ExamRoll = examRol;
+                examResult.ExamRoll = examRoll;
             }
             if (!string.IsNullOrEmpty(studentName))
             {

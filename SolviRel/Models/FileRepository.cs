@@ -9,10 +9,10 @@ namespace SolviRel.Models
     {
         public List<FileDescription> GetAllFileDescription()
         {
-            var directoryInfo = HttpContext.Current.Server.MapPath("~/Uploads");
-            var file = Directory.GetFiles(directoryInfo);
+            var directoryPath = HttpContext.Current.Server.MapPath("~/Uploads");
+            var files = Directory.GetFiles(directoryPath);
             List<FileDescription> fileDescriptionList = new List<FileDescription>();
-            foreach(var item in file)
+            foreach(var item in files)
             {
                 FileInfo fileInfo = new FileInfo(item);
                 fileDescriptionList.Add(new FileDescription 
