@@ -72,30 +72,30 @@ namespace SolviRel.Controllers
             bool isNewProfile = false;
 
             string username = User.Identity.Name;
-            Profile vprofile = rep.GetProfileByLoggedUserName(username);
+            Profile userProfile = rep.GetProfileByLoggedUserName(username);
 
-            if (vprofile == null)
+            if (userProfile == null)
             {
-                vprofile = new Profile();
+                userProfile = new Profile();
                 isNewProfile = true;
             }
 
-            vprofile.VillageRoadArea = profile.VillageRoadArea;
-            vprofile.District = profile.District;
+            userProfile.VillageRoadArea = profile.VillageRoadArea;
+            userProfile.District = profile.District;
 
-            vprofile.Email = profile.Email;
+            userProfile.Email = profile.Email;
 
-            vprofile.Faculty = profile.Faculty;
-            vprofile.FathersName = profile.FathersName;
-            vprofile.IsTribial = profile.IsTribial;
+            userProfile.Faculty = profile.Faculty;
+            userProfile.FathersName = profile.FathersName;
+            userProfile.IsTribial = profile.IsTribial;
 
-            vprofile.MothersName = profile.MothersName;
-            vprofile.Name = profile.Name;
-            vprofile.Nationality = profile.Nationality;
+            userProfile.MothersName = profile.MothersName;
+            userProfile.Name = profile.Name;
+            userProfile.Nationality = profile.Nationality;
 
-            vprofile.Phone = profile.Phone;
-            vprofile.PostOffice = profile.PostOffice;
-            vprofile.Religion = profile.Religion;
+            userProfile.Phone = profile.Phone;
+            userProfile.PostOffice = profile.PostOffice;
+            userProfile.Religion = profile.Religion;
 
             if (profile.Roll == null || profile.Roll.Length != 7)
             {
@@ -103,21 +103,21 @@ namespace SolviRel.Controllers
             }
             else
             {
-                vprofile.Roll = profile.Roll;
+                userProfile.Roll = profile.Roll;
             }
 
-            vprofile.RegistrationNo = profile.RegistrationNo;
+            userProfile.RegistrationNo = profile.RegistrationNo;
 
-            vprofile.StartSession = profile.StartSession;
-            vprofile.Thana = profile.Thana;
-            vprofile.Level = profile.Level;
-            vprofile.Semester = profile.Semester;
-            vprofile.HallName = profile.HallName;
-            vprofile.HallBorderNo = profile.HallBorderNo;
-            vprofile.RoomNo = profile.RoomNo;
+            userProfile.StartSession = profile.StartSession;
+            userProfile.Thana = profile.Thana;
+            userProfile.Level = profile.Level;
+            userProfile.Semester = profile.Semester;
+            userProfile.HallName = profile.HallName;
+            userProfile.HallBorderNo = profile.HallBorderNo;
+            userProfile.RoomNo = profile.RoomNo;
 
             //Avatar upload
-            string fileName = vprofile.Avatar;
+            string fileName = userProfile.Avatar;
             if (file != null && file.ContentLength > 0)
             {
                 fileName = Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);
@@ -125,14 +125,14 @@ namespace SolviRel.Controllers
                 file.SaveAs(path);   
             }
 
-            vprofile.Avatar = fileName;
+            userProfile.Avatar = fileName;
 
             if (ModelState.IsValid)
             {
                 if (isNewProfile)
                 {
-                    vprofile.LoggedUser = username;
-                    rep.AddProfile(vprofile);
+                    userProfile.LoggedUser = username;
+                    rep.AddProfile(userProfile);
                 }
                 else
                 {
